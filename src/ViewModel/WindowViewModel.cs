@@ -296,6 +296,10 @@ public abstract class WindowViewModel : ClosableViewModel
             _status.MessageIcon = oIc.GetImageSource(e.IconIndex);
         }
         RaisePropertyChanged(nameof(Status));
+        if (e.DoEvents)
+        {
+            OnRequestDoEvents();
+        }
     }
 
     /// <summary>

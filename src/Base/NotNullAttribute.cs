@@ -1,0 +1,11 @@
+using System;
+
+namespace GallaTor.Annotations;
+
+/// <summary>
+/// Marks a parameter that must not be null
+/// </summary>
+[AttributeUsage(AttributeTargets.Parameter)]
+public sealed class NotNullAttribute : Attribute
+{
+}
