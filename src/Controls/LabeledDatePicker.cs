@@ -93,9 +93,8 @@ namespace GallaTor.UI.Wpf.Controls
             // treated alike by the check below.
             string previousValue = Convert.ToString(args.OldValue, System.Globalization.CultureInfo.CurrentCulture);
             string newValue = Convert.ToString(args.NewValue, System.Globalization.CultureInfo.CurrentCulture);
-            // No event is raised when the caption is cleared or set from empty. Only changes
-            // between two non-empty texts reach listeners.
-            if (string.IsNullOrEmpty(previousValue) | string.IsNullOrEmpty(newValue))
+            // No event is raised when the text does not change, null and "" being alike.
+            if (previousValue == newValue)
                 return;
             // The event arguments carry the converted strings, so listeners never see null.
             RoutedPropertyChangedEventArgs<string> temp = new RoutedPropertyChangedEventArgs<string>(previousValue, newValue, LabelTextChangedEvent);

@@ -44,11 +44,18 @@ public class BaseUserControl : UserControl
     /// <param name="e"></param>
     protected virtual void OnDataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
     {
+        if (e.OldValue is IRequestDoEvents oldVmRde)
+        {
+            oldVmRde.RequestDoEvents -= OnViewModelRequestDoEvents;
+        }
         if (e.NewValue is IRequestDoEvents iVmRde)
         {
-            // The old data context is never unsubscribed and the lambda keeps this control alive
-            // while the view model lives; replacing DataContext repeatedly stacks handlers.
-            iVmRde.RequestDoEvents += (s, ev) => { this.DoEvents(); };
+            iVmRde.RequestDoEvents += OnViewModelRequestDoEvents;
         }
+    }
+
+    private void OnViewModelRequestDoEvents(object sender, EventArgs e)
+    {
+        DoEvents();
     }
 }

@@ -40,15 +40,31 @@ public class BaseWindow : Window
     /// <param name="e"></param>
     protected virtual void OnDataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
     {
+        if (e.OldValue is IRequestClose oldVmRc)
+        {
+            oldVmRc.RequestClose -= OnViewModelRequestClose;
+        }
+        if (e.OldValue is IRequestDoEvents oldVmRde)
+        {
+            oldVmRde.RequestDoEvents -= OnViewModelRequestDoEvents;
+        }
         if (e.NewValue is IRequestClose iVmRc)
         {
-            // Same as DoEvents below: handlers are added per new DataContext and never removed
-            // from the old one.
-            iVmRc.RequestClose += (s, ev) => { Close(); };
+            iVmRc.RequestClose += OnViewModelRequestClose;
         }
         if (e.NewValue is IRequestDoEvents iVmRde)
         {
-            iVmRde.RequestDoEvents += (s, ev) => { this.DoEvents(); };
+            iVmRde.RequestDoEvents += OnViewModelRequestDoEvents;
         }
+    }
+
+    private void OnViewModelRequestClose(object sender, EventArgs e)
+    {
+        Close();
+    }
+
+    private void OnViewModelRequestDoEvents(object sender, EventArgs e)
+    {
+        DoEvents();
     }
 }
