@@ -97,8 +97,7 @@ namespace GallaTor.UI.Wpf.Controls
             if (previousValue == newValue)
                 return;
             // The event arguments carry the converted strings, so listeners never see null.
-            RoutedPropertyChangedEventArgs<string> temp = new RoutedPropertyChangedEventArgs<string>(previousValue, newValue, LabelTextChangedEvent);
-            ctrl.OnLabelTextChanged(temp);
+            ctrl.OnLabelTextChanged(new RoutedPropertyChangedEventArgs<string>(previousValue, newValue, LabelTextChangedEvent));
         }
         /// <summary>
         /// Affiche ou masque le label
@@ -107,8 +106,7 @@ namespace GallaTor.UI.Wpf.Controls
         {
             LabeledDatePicker ctrl = (LabeledDatePicker)obj;
             // ShowLabel is a non-nullable bool, so both casts are always valid.
-            RoutedPropertyChangedEventArgs<bool> temp = new RoutedPropertyChangedEventArgs<bool>((bool)args.OldValue, (bool)args.NewValue, ShowLabelChangedEvent);
-            ctrl.OnShowLabelChanged(temp);
+            ctrl.OnShowLabelChanged(new RoutedPropertyChangedEventArgs<bool>((bool)args.OldValue, (bool)args.NewValue, ShowLabelChangedEvent));
         }
     }
 }

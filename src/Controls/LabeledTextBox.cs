@@ -84,8 +84,7 @@ namespace GallaTor.UI.Wpf.Controls
             LabeledTextBox ctrl = (LabeledTextBox)obj;
             // Unlike LabeledDatePicker, every change is forwarded here, including to or from null
             // or an empty string, so listeners must accept null values.
-            RoutedPropertyChangedEventArgs<string> temp = new RoutedPropertyChangedEventArgs<string>((string)args.OldValue, (string)args.NewValue, LabelTextChangedEvent);
-            ctrl.OnLabelTextChanged(temp);
+            ctrl.OnLabelTextChanged(new RoutedPropertyChangedEventArgs<string>((string)args.OldValue, (string)args.NewValue, LabelTextChangedEvent));
         }
         /// <summary>
         /// Affiche ou masque le label
@@ -93,8 +92,7 @@ namespace GallaTor.UI.Wpf.Controls
         private static void OnShowLabelChanged(DependencyObject obj, DependencyPropertyChangedEventArgs args)
         {
             LabeledTextBox ctrl = (LabeledTextBox)obj;
-            RoutedPropertyChangedEventArgs<bool> temp = new RoutedPropertyChangedEventArgs<bool>((bool)args.OldValue, (bool)args.NewValue, ShowLabelChangedEvent);
-            ctrl.OnShowLabelChanged(temp);
+            ctrl.OnShowLabelChanged(new RoutedPropertyChangedEventArgs<bool>((bool)args.OldValue, (bool)args.NewValue, ShowLabelChangedEvent));
         }
     }
 }

@@ -260,16 +260,14 @@ namespace GallaTor.UI.Wpf.Controls
             WindowBanner ctrl = (WindowBanner)obj;
             // Description may be null, and listeners receive it unchanged. Unlike
             // LabeledDatePicker, changes to or from empty text are not filtered.
-            RoutedPropertyChangedEventArgs<string> temp = new RoutedPropertyChangedEventArgs<string>((string)args.OldValue, (string)args.NewValue, DescriptionChangedEvent);
-            ctrl.OnDescriptionChanged(temp);
+            ctrl.OnDescriptionChanged(new RoutedPropertyChangedEventArgs<string>((string)args.OldValue, (string)args.NewValue, DescriptionChangedEvent));
         }
         private static void OnImageChanged(DependencyObject obj, DependencyPropertyChangedEventArgs args)
         {
             WindowBanner ctrl = (WindowBanner)obj;
             // Either image may be null, for example when Image is cleared, so handlers must check
             // before using it.
-            RoutedPropertyChangedEventArgs<ImageSource> temp = new RoutedPropertyChangedEventArgs<ImageSource>((ImageSource)args.OldValue, (ImageSource)args.NewValue, ImageChangedEvent);
-            ctrl.OnImageChanged(temp);
+            ctrl.OnImageChanged(new RoutedPropertyChangedEventArgs<ImageSource>((ImageSource)args.OldValue, (ImageSource)args.NewValue, ImageChangedEvent));
         }
         /// <summary>
         /// Obtient ou définit la hauteur de l'image de la fenêtre (par défaut, la taille originale de l'image est utilisé, en jouant sur cette propriété, il est possible de modifier la taille)
@@ -279,8 +277,7 @@ namespace GallaTor.UI.Wpf.Controls
             WindowBanner ctrl = (WindowBanner)obj;
             // Old and new values may include PositiveInfinity, which is the default, so handlers
             // comparing sizes should allow for it.
-            RoutedPropertyChangedEventArgs<double> temp = new RoutedPropertyChangedEventArgs<double>((double)args.OldValue, (double)args.NewValue, ImageMaxHeightChangedEvent);
-            ctrl.OnImageMaxHeightChanged(temp);
+            ctrl.OnImageMaxHeightChanged(new RoutedPropertyChangedEventArgs<double>((double)args.OldValue, (double)args.NewValue, ImageMaxHeightChangedEvent));
         }
         /// <summary>
         /// Obtient ou définit la largeur de l'image de la fenêtre (par défaut, la taille originale de l'image est utilisé, en jouant sur cette propriété, il est possible de modifier la taille)
@@ -290,8 +287,7 @@ namespace GallaTor.UI.Wpf.Controls
             WindowBanner ctrl = (WindowBanner)obj;
             // As with the height, the old value is PositiveInfinity when no maximum width was set
             // before.
-            RoutedPropertyChangedEventArgs<double> temp = new RoutedPropertyChangedEventArgs<double>((double)args.OldValue, (double)args.NewValue, ImageMaxWidthChangedEvent);
-            ctrl.OnImageMaxWidthChanged(temp);
+            ctrl.OnImageMaxWidthChanged(new RoutedPropertyChangedEventArgs<double>((double)args.OldValue, (double)args.NewValue, ImageMaxWidthChangedEvent));
         }
         /// <summary>
         /// Obtient ou définit la couleur de la ligne de séparation
@@ -300,8 +296,7 @@ namespace GallaTor.UI.Wpf.Controls
         {
             WindowBanner ctrl = (WindowBanner)obj;
             // The brush can be set to null, and this event then reports a null new value.
-            RoutedPropertyChangedEventArgs<Brush> temp = new RoutedPropertyChangedEventArgs<Brush>((Brush)args.OldValue, (Brush)args.NewValue, LineBrushChangedEvent);
-            ctrl.OnLineBrushChanged(temp);
+            ctrl.OnLineBrushChanged(new RoutedPropertyChangedEventArgs<Brush>((Brush)args.OldValue, (Brush)args.NewValue, LineBrushChangedEvent));
         }
         /// <summary>
         /// Obtient ou définit l'epaisseur de la ligne de séparation
@@ -311,8 +306,7 @@ namespace GallaTor.UI.Wpf.Controls
             WindowBanner ctrl = (WindowBanner)obj;
             // The value is not checked here. Any double the dependency property system accepts,
             // including zero, is forwarded to listeners.
-            RoutedPropertyChangedEventArgs<double> temp = new RoutedPropertyChangedEventArgs<double>((double)args.OldValue, (double)args.NewValue, LineThicknessChangedEvent);
-            ctrl.OnLineThicknessChanged(temp);
+            ctrl.OnLineThicknessChanged(new RoutedPropertyChangedEventArgs<double>((double)args.OldValue, (double)args.NewValue, LineThicknessChangedEvent));
         }
         /// <summary>
         /// Affiche ou masque la bannière de la fenêtre ( Titre, Description et Image )
@@ -321,8 +315,7 @@ namespace GallaTor.UI.Wpf.Controls
         {
             WindowBanner ctrl = (WindowBanner)obj;
             // ShowBanner is a non-nullable bool, so both casts are always valid.
-            RoutedPropertyChangedEventArgs<bool> temp = new RoutedPropertyChangedEventArgs<bool>((bool)args.OldValue, (bool)args.NewValue, ShowBannerChangedEvent);
-            ctrl.OnShowBannerChanged(temp);
+            ctrl.OnShowBannerChanged(new RoutedPropertyChangedEventArgs<bool>((bool)args.OldValue, (bool)args.NewValue, ShowBannerChangedEvent));
         }
         /// <summary>
         /// Obtient ou définit le texte du titre de la fenêtre
@@ -331,8 +324,7 @@ namespace GallaTor.UI.Wpf.Controls
         {
             WindowBanner ctrl = (WindowBanner)obj;
             // Titre may be null, and listeners receive it as is.
-            RoutedPropertyChangedEventArgs<string> temp = new RoutedPropertyChangedEventArgs<string>((string)args.OldValue, (string)args.NewValue, TitreChangedEvent);
-            ctrl.OnTitreChanged(temp);
+            ctrl.OnTitreChanged(new RoutedPropertyChangedEventArgs<string>((string)args.OldValue, (string)args.NewValue, TitreChangedEvent));
         }
     }
 }

@@ -292,8 +292,7 @@ public abstract class WindowViewModel : ClosableViewModel
         }
         else
         {
-            var oIc = Icons.NewInstance();
-            _status.MessageIcon = oIc.GetImageSource(e.IconIndex);
+            _status.MessageIcon = Icons.NewInstance().GetImageSource(e.IconIndex);
         }
         RaisePropertyChanged(nameof(Status));
         if (e.DoEvents)
