@@ -33,7 +33,7 @@ namespace GallaTor.UI.Wpf.Controls
             // without copying it.
             LineBrushProperty = DependencyProperty.Register("LineBrush", typeof(Brush), typeof(WindowBanner), new FrameworkPropertyMetadata(Brushes.Black, OnLineBrushChanged));
             LineThicknessChangedEvent = EventManager.RegisterRoutedEvent("LineThicknessChanged", RoutingStrategy.Bubble, typeof(RoutedPropertyChangedEventHandler<double>), typeof(WindowBanner));
-            LineThicknessProperty = DependencyProperty.Register("LineThickness", typeof(double), typeof(WindowBanner), new FrameworkPropertyMetadata(Convert.ToDouble(2), OnLineThicknessChanged));
+            LineThicknessProperty = DependencyProperty.Register("LineThickness", typeof(double), typeof(WindowBanner), new FrameworkPropertyMetadata(2.0, OnLineThicknessChanged));
             ShowBannerChangedEvent = EventManager.RegisterRoutedEvent("ShowBannerChanged", RoutingStrategy.Bubble, typeof(RoutedPropertyChangedEventHandler<bool>), typeof(WindowBanner));
             // The banner is shown by default. Hiding it depends on the control template reading
             // ShowBanner.

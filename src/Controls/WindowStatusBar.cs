@@ -1,6 +1,4 @@
-using System;
 using System.ComponentModel;
-using System.Globalization;
 using System.Windows;
 using System.Windows.Media;
 
@@ -529,12 +527,8 @@ namespace GallaTor.UI.Wpf.Controls
         {
             // Create event arguments
             WindowStatusBar statusBar = (WindowStatusBar)obj;
-            // Convert.ToBoolean is used here where the other handlers use a direct cast. Both old
-            // and new values always arrive as boxed bools because the property is registered as
-            // bool, so the culture argument has no effect on the result.
             RoutedPropertyChangedEventArgs<bool> e =
-                new RoutedPropertyChangedEventArgs<bool>(Convert.ToBoolean(args.OldValue, CultureInfo.CurrentCulture),
-                    Convert.ToBoolean(args.NewValue, CultureInfo.CurrentCulture), ShowStatusBarChangedEvent);
+                new RoutedPropertyChangedEventArgs<bool>((bool)args.OldValue, (bool)args.NewValue, ShowStatusBarChangedEvent);
             // Hiding or showing the bar goes through the same override point as every other
             // property.
             statusBar.OnShowStatusBarChanged(e);
